@@ -127,8 +127,8 @@ public class levelselection : MonoBehaviour {
 		}
 		if(PlayerPrefs.GetInt("unlock1") >= 8){
 			lock8.SetActive(false);
-			// Reaching 8 in the first mode also opens the bonus entry, not just stage 8.
-			lockbonus.SetActive(false);
+			// Reaching 8 in the first mode also opens the city entry, not just stage 8.
+			lockcity.SetActive(false);
 		}
 		if(PlayerPrefs.GetInt("unlock1") >= 9){
 			lock9.SetActive(false);
@@ -190,8 +190,8 @@ public class levelselection : MonoBehaviour {
 		}
 		if(PlayerPrefs.GetInt("unlock2") >= 8){
 			lock8a.SetActive(false);
-			// Reaching 8 in the second mode opens the city entry.
-			lockcity.SetActive(false);
+			// Reaching 8 in the second mode opens the bonus entry.
+			lockbonus.SetActive(false);
 		}
 		if(PlayerPrefs.GetInt("unlock2") >= 9){
 			lock9a.SetActive(false);
@@ -303,6 +303,8 @@ public class levelselection : MonoBehaviour {
 	public void cargolevels (int cargoo){
 		
 		levelselected1 = cargoo;
+		levelselected2 = 0;
+		levelselected3 = 0;
 		loading.SetActive (true);
 		AdsManager.Instance.ShowInterstitial();
 		// Application.LoadLevel loads by scene name, so the string must match a scene in the build
@@ -312,10 +314,11 @@ public class levelselection : MonoBehaviour {
 	}
 	public void citylevels (int cityy){
 		
-		// citylevels zeroes levelselected1 and bonuslevels zeroes levelselected2, so only the
-		// previous mode's value is cleared; older values stay.
+		// Each mode zeroes the other two selections, so guiscript sets up only the stage just
+		// chosen.
 		levelselected1 = 0;
 		levelselected2 = cityy;
+		levelselected3 = 0;
 		loading.SetActive (true);
 		AdsManager.Instance.ShowInterstitial();
 		Application.LoadLevel ("citytruckmode");
@@ -323,6 +326,7 @@ public class levelselection : MonoBehaviour {
 	}
 	public void bonuslevels (int bonuss){
 		
+		levelselected1 = 0;
 		levelselected2 = 0;
 		levelselected3 = bonuss;
 		loading.SetActive (true);
