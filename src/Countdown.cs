@@ -3,7 +3,7 @@ using UnityEngine;
 public class Countdown : MonoBehaviour {
 
 	/// <summary>
-	/// Seconds left in the level; guiscript.Start sets it and ends the game once it reaches zero.
+	/// Seconds left in the level: guiscript sets it as the level starts and ends the game once it reaches zero.
 	/// </summary>
 	public static float timeLeft;
 
