@@ -7,6 +7,7 @@ public class crategameover : MonoBehaviour {
 	public GameObject gameoverpanel;
 	public GameObject hud3;
 	AudioSource[] hinges;
+	bool isover;
 
 	// Use this for initialization
 	void Start () {
@@ -20,9 +21,10 @@ public class crategameover : MonoBehaviour {
 	void OnCollisionEnter(Collision col)  
 	{ 
 		
-		if(col.gameObject.tag == "crate")
+		if(col.gameObject.tag == "crate" && !isover)
 		{
-			// Each crate contact schedules another call after half a second of scaled game time.
+			// The first crate contact schedules the call after half a second of scaled game time.
+			isover = true;
 			Invoke("crateover", 0.5f);
 		}	
 		

@@ -17,6 +17,7 @@ public class cubergamewin : MonoBehaviour {
 	bool sound1;
 	bool sound2;
 	bool sound3;
+	bool iswin;
 
 	AudioSource[] hinges;
 
@@ -32,8 +33,9 @@ public class cubergamewin : MonoBehaviour {
 
 	void OnTriggerEnter(Collider coll)
 	{
-		if(coll.gameObject.tag == "truck")
+		if(coll.gameObject.tag == "truck" && !iswin)
 		{
+			iswin = true;
 			Invoke("gamewinn", 0.5f);
 
 		}

@@ -35,11 +35,12 @@ public class guiscript : MonoBehaviour
         PlayerPrefs.SetInt("bool3", 0);
 
 
-        // Static fields survive scene loads, so they are reset here. Without this, a paused or
-        // game-over state from the previous scene would carry over.
+        // Static fields and the time scale survive scene loads, so they are reset here. Without
+        // this, a paused or game-over state from the previous scene would carry over.
         isnext = false;
         minute = 0;
         notpause = false;
+        Time.timeScale = 1;
         hud1.SetActive(true);
         ispause = false;
         // Exactly one of these flags is set for a recognised scene name. If the name matches none

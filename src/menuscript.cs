@@ -4,7 +4,8 @@ using UnityEngine.Advertisements;
 
 /// <summary>
 /// Main menu controller. The "playsound" pref is the single source of the sound state: 0 means on,
-/// 2 means off, and Update re-applies it to the AudioSource and buttons every frame.
+/// 2 means off, and Update re-applies it to the AudioSource and buttons every frame, keeping the
+/// AudioSource off while the quit panel is up.
 /// </summary>
 public class menuscript : MonoBehaviour {
     public GameObject hud;
@@ -52,9 +53,10 @@ public class menuscript : MonoBehaviour {
             soundoffbutton.SetActive(true);
         soundonbutton.SetActive(false);
         }
+        // While the quit panel is up, the music stays off.
         if (PlayerPrefs.GetInt("playsound")==0)
         {
-            aud1.enabled = true;
+            aud1.enabled = !isquite;
             soundonbutton.SetActive(true);
             soundoffbutton.SetActive(false);
         }

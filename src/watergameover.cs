@@ -12,6 +12,7 @@ public class watergameover : MonoBehaviour {
 	public GameObject hud2;
 	public GameObject gameoverpanel;
 	private AudioSource[] hinges;
+	private bool isover;
 	
 	
 	
@@ -31,11 +32,12 @@ public class watergameover : MonoBehaviour {
 		
 		
 		
-		if(col.gameObject.tag == "truck"){
+		if(col.gameObject.tag == "truck" && !isover){
 			
+			isover = true;
 			AdsManager.Instance.ShowHeyzappadd();
-			// Delays the game over by one second of scaled time so the ad call runs first; if the
-			// truck enters again within that second a second call is queued.
+			// Delays the game over by one second of scaled time so the ad call runs first; only the
+			// first entry counts.
 			Invoke ("gameoverr",1);
 			
 			
