@@ -6,7 +6,7 @@ public class crategameover : MonoBehaviour {
 
 	public GameObject gameoverpanel;
 	public GameObject hud3;
-	AudioSource[] hinges;
+	AudioSource[] audiosources;
 	bool isover;
 
 	// Use this for initialization
@@ -41,10 +41,10 @@ public class crategameover : MonoBehaviour {
 		// This also halts any pending Invoke, since Invoke runs on scaled time.
 		Time.timeScale = 0f;
 
-		hinges = FindObjectsOfType(typeof(AudioSource)) as AudioSource[];
-		foreach (AudioSource  h in hinges)
+		audiosources = FindObjectsOfType(typeof(AudioSource)) as AudioSource[];
+		foreach (AudioSource audiosource in audiosources)
 		{
-			h.enabled = false;
+			audiosource.enabled = false;
 		}
 
 

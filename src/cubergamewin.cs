@@ -19,7 +19,7 @@ public class cubergamewin : MonoBehaviour {
 	bool sound3;
 	bool iswin;
 
-	AudioSource[] hinges;
+	AudioSource[] audiosources;
 
 	// Use this for initialization
 	void Start () {
@@ -99,10 +99,10 @@ public class cubergamewin : MonoBehaviour {
 
 	public void timeend()
 	{
-		hinges = FindObjectsOfType(typeof(AudioSource)) as AudioSource[];
-		foreach (AudioSource  h in hinges)
+		audiosources = FindObjectsOfType(typeof(AudioSource)) as AudioSource[];
+		foreach (AudioSource audiosource in audiosources)
 		{
-			h.enabled = false;
+			audiosource.enabled = false;
 		}
 		Time.timeScale = 0f;
 	}

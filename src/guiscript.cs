@@ -7,7 +7,7 @@ public class guiscript : MonoBehaviour
     private bool cargotruck, citytruck, bonustruck;
     private int cargomode, citymode, bonusmode;
 
-    AudioSource[] hinges;
+    AudioSource[] audiosources;
     private int second;
     public static int minute;
 
@@ -744,10 +744,10 @@ public class guiscript : MonoBehaviour
         Time.timeScale = 0;
         // Audio sources are collected fresh each time so that sources created during play are
         // included.
-        hinges = FindObjectsOfType(typeof(AudioSource)) as AudioSource[];
-        foreach (AudioSource hinge in hinges)
+        audiosources = FindObjectsOfType(typeof(AudioSource)) as AudioSource[];
+        foreach (AudioSource audiosource in audiosources)
         {
-            hinge.enabled = false;
+            audiosource.enabled = false;
         }
     }
 
@@ -769,10 +769,10 @@ public class guiscript : MonoBehaviour
     public void pause()
     {
         AdsManager.Instance.ShowUnityAddAndHeyzapp();
-        hinges = FindObjectsOfType(typeof(AudioSource)) as AudioSource[];
-        foreach (AudioSource hinge in hinges)
+        audiosources = FindObjectsOfType(typeof(AudioSource)) as AudioSource[];
+        foreach (AudioSource audiosource in audiosources)
         {
-            hinge.enabled = false;
+            audiosource.enabled = false;
         }
 
         hud1.SetActive(false);
@@ -790,10 +790,10 @@ public class guiscript : MonoBehaviour
     /// </summary>
     public void resume()
     {
-        hinges = FindObjectsOfType(typeof(AudioSource)) as AudioSource[];
-        foreach (AudioSource hinge in hinges)
+        audiosources = FindObjectsOfType(typeof(AudioSource)) as AudioSource[];
+        foreach (AudioSource audiosource in audiosources)
         {
-            hinge.enabled = true;
+            audiosource.enabled = true;
         }
         hud1.SetActive(true);
         Time.timeScale = 1;

@@ -11,7 +11,7 @@ public class watergameover : MonoBehaviour {
 	
 	public GameObject hud2;
 	public GameObject gameoverpanel;
-	private AudioSource[] hinges;
+	private AudioSource[] audiosources;
 	private bool isover;
 	
 	
@@ -62,8 +62,8 @@ public class watergameover : MonoBehaviour {
 			// Freezing time stops physics and Invoke timers; disabling every AudioSource found
 			// mutes all sound, including sources other scripts own.
 			Time.timeScale=0;
-			hinges = FindObjectsOfType(typeof(AudioSource)) as AudioSource[];
-			foreach(AudioSource h in hinges) h.enabled = false;
+			audiosources = FindObjectsOfType(typeof(AudioSource)) as AudioSource[];
+			foreach(AudioSource audiosource in audiosources) audiosource.enabled = false;
 
 		
 	}
